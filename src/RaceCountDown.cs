@@ -29,12 +29,12 @@ public class RaceCountDown : MonoBehaviour {
 		{
 		case 4:
 			lblCount.text="3";
-			counter--;;
+			counter--;
 			gameObject.GetComponent<AudioSource>().PlayOneShot(raceClips[0], 1f);
 			break;
 		case 3:
 			lblCount.text="2";
-			counter--;;
+			counter--;
 			gameObject.GetComponent<AudioSource>().PlayOneShot(raceClips[1], 1f);
 			break;
 		case 2:
